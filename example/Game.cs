@@ -175,7 +175,7 @@ public static class Game
 		player.rb = player.gameObject.AddComponent<Rigidbody2D> ();
 		player.PosX = x;
 		player.PosY = -3;
-		player.transform.position = new Vector2 (x, -3);
+		player.transform.position = new Vector2 (player.PosX, player.PosY);
 		player.boca1 = new GameObject (name + "Boca1");
 		player.boca2 = new GameObject (name + "Boca2");
 		player.boca3 = new GameObject (name + "Boca3");
