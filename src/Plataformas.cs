@@ -33,8 +33,7 @@ public class Plataformas : MonoBehaviour {
 			value = 0;
 		}
 
-		// Only the first Player decides; the platform shapes can change only while it is waiting
-		// to launch.
+		// The platform shapes can change only while both Players are waiting to launch.
 		if (Theactived.activedEnable)
 		{
 			activedPlatform = true;
@@ -43,7 +42,7 @@ public class Plataformas : MonoBehaviour {
 			activedPlatform = false;
 		}
 
-		if (Theactived.activedEnable)
+		if (activedPlatform && Theactived2.activedEnable)
 		{
 			activedPlatform = true;
 		} else 

@@ -121,9 +121,11 @@ public class PoinsManager : MonoBehaviour
 
 			activedFxWinner.AnimActived = true;
 
-			// Overwrites the saved level with unlokLevel, so replaying an earlier level can lower
-			// the unlock to its value.
-			PlayerPrefs.SetInt ("levelEnable", unlokLevel);
+			// Saves unlokLevel unless a later level is already unlocked.
+			if (unlokLevel > PlayerPrefs.GetInt ("levelEnable", 1))
+			{
+				PlayerPrefs.SetInt ("levelEnable", unlokLevel);
+			}
 		}
 	}
 

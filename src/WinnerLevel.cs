@@ -17,8 +17,7 @@ public class WinnerLevel : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Sets "OnWinner" true but the other branch clears "On", so "OnWinner" is never reset
-		// here.
+		// Sets "OnWinner" while AnimActived, and clears it otherwise.
 		if (AnimActived) 
 		{
 			anim.SetBool ("OnWinner", true);
@@ -26,7 +25,7 @@ public class WinnerLevel : MonoBehaviour
 
 		else 
 		{
-			anim.SetBool ("On", false);
+			anim.SetBool ("OnWinner", false);
 		}
     }
 }

@@ -112,7 +112,7 @@ public class CharacterTests : SceneTest
 	}
 
 	[Fact]
-	public void PlatformShapesKeepTheirStateWhileTheFirstCharacterFlies ()
+	public void PlatformShapesKeepTheirStateWhileEitherCharacterFlies ()
 	{
 		Game.dto.startPlayer ();
 		Game.platforms.buttonValue ();
@@ -122,5 +122,14 @@ public class CharacterTests : SceneTest
 		Touch (Game.dto, Game.limit);
 		Engine.Frame ();
 		Assert.True (Game.platforms.TrianguloRight.activeSelf);
+
+		// The second character, selected and in flight, holds the shapes too
+		Game.playerSelect.player2Actived ();
+		Engine.Frame ();
+		Game.ion.startPlayer ();
+		Game.platforms.buttonValue ();
+		Engine.Frame ();
+		Assert.True (Game.platforms.TrianguloRight.activeSelf);
+		Assert.False (Game.platforms.TrianguloLeft.activeSelf);
 	}
 }

@@ -44,6 +44,11 @@ public class LevelTests : SceneTest
 		Assert.True (points.UIResultLevel.enabled);
 		Assert.True (Playing (points.activedFxWinner, "OnWinner"));
 		Assert.Equal (points.unlokLevel, PlayerPrefs.GetInt ("levelEnable", 1));
+
+		// A later level already unlocked stays unlocked when this one is won again
+		PlayerPrefs.SetInt ("levelEnable", points.unlokLevel + 1);
+		Engine.Frame ();
+		Assert.Equal (points.unlokLevel + 1, PlayerPrefs.GetInt ("levelEnable", 1));
 	}
 
 	[Fact]
